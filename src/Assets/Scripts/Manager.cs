@@ -6,6 +6,7 @@ using UnityEngine.Audio;
 using UnityEngine.SceneManagement;
 using GoogleMobileAds.Api;
 using UnityStandardAssets.CrossPlatformInput;   //za tilt
+using PlayerData = MainMenu.PlayerData;
 
 public partial class Manager : MonoBehaviour {  
 
@@ -345,7 +346,7 @@ public partial class Manager : MonoBehaviour {
 
     // ucitava se posle toga
     void loadMileage() {
-        playerData.ctrlLayout = PlayerPrefs.GetInt("ctrllayout", 0);
+        playerData.ctrLayout = PlayerPrefs.GetInt("ctrllayout", 0);
         playerData.playerName = PlayerPrefs.GetString("name", "Player");
         playerData.mileage = PlayerPrefs.GetFloat("ml", 0f);
         playerData.musicVol = PlayerPrefs.GetFloat("musicVol", 1.0f);

@@ -13,7 +13,7 @@ using GoogleMobileAds.Api;
 
 using System;
 
-public class Manager : MonoBehaviour {
+public partial class Manager : MonoBehaviour {
 
     public void loadlevelsStat()
     {
@@ -443,7 +443,7 @@ public class Manager : MonoBehaviour {
 
         ColliderTrack.SetActive(true);
 
-        switch (playerData.ctrlLayout)
+        switch (playerData.ctrLayout)
         {
             case 1:
 			    LeftControl.GetComponent<RectTransform>().anchoredPosition   = new Vector3( 210f,  65f, 0f);

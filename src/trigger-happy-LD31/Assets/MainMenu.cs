@@ -68,6 +68,7 @@ public class MainMenu : MonoBehaviour {
     public float soundVol;
     public bool tilt;
     public float tiltSensitivity;
+    public int reviewcnt;
   }
 
   private static PlayerData playerData = new PlayerData ();

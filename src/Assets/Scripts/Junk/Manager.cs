@@ -711,4 +711,20 @@ public partial class Manager : MonoBehaviour {
 		arcade_challenge_data[35].no_jumps = 0;
 		arcade_challenge_data[35].no_lives = 1;
 	}
+
+	// djubre iz bazena razbacano iznad staze
+	void doJunk(){
+		foreach(Transform djubre in djubreObjectsLista)
+		{
+			djubre.position = new Vector3(UnityEngine.Random.Range(-trackWidth / 2f, trackWidth / 2f), UnityEngine.Random.Range(1f, 10f), UnityEngine.Random.Range(0f, trackLenght * trackStretch));
+			djubre.gameObject.SetActive(true);
+		}
+	}
+
+	void undoJunk(){
+		foreach(Transform djubre in djubreObjectsLista)
+		{
+			djubre.gameObject.SetActive(false);
+		}
+	}
 }
