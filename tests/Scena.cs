@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// each test in a fresh data folder, on the example's scenes; errors the scripts log are caught
+public abstract class Scena : IDisposable
+{
+    protected readonly StringWriter greske = new StringWriter();
+    readonly TextWriter stderr = Console.Error;
+
+    protected Scena()
+    {
+        Application.persistentDataPath = Directory.CreateTempSubdirectory("trailblazer").FullName;
+        Console.SetError(greske);
+        Sceni.Register();
+        Time.timeScale = 1f;
+        Engine.quitting = false;
+    }
+
+    public void Dispose() => Console.SetError(stderr);
+
+    protected static T Ucitaj<T>(int scena) where T : MonoBehaviour
+    {
+        Engine.LoadScene(scena);
+        Engine.Frame();
+        return (T)Sceni.skripta;
+    }
+
+    // the next start of the game: what was saved is read back from the files
+    protected static void NoviStart()
+    {
+        string novi = Directory.CreateTempSubdirectory("trailblazer").FullName;
+        foreach (string f in Directory.GetFiles(Application.persistentDataPath))
+            File.Copy(f, Path.Combine(novi, Path.GetFileName(f)));
+        Application.persistentDataPath = novi;
+    }
+}
