@@ -200,11 +200,10 @@ namespace UnityEngine
             return c;
         }
 
-        internal bool Call(string method, params object[] args)
+        internal void Call(string method, params object[] args)
         {
             MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null);
             m?.Invoke(this, args);
-            return m != null;
         }
     }
 
@@ -284,7 +283,6 @@ namespace UnityEngine
         public static void LoadScene(int index)
         {
             foreach (GameObject go in objects.ToList()) Kill(go);
-            objects.Clear();
             building = true;
             scenes[index]();
             building = false;
