@@ -2,6 +2,7 @@
 // `quit`; after each it runs a frame and prints the screen. Optional argument: the data folder.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -46,7 +47,7 @@ public static class Program
             Klik(reci[0], reci.Length > 1 ? int.Parse(reci[1]) : (int?)null);
     }
 
-    // a UI value, as the user sets it; the handler is clicked next, as the scene's events would
+    // a UI value, as the user sets it, then its handler, as the scene's event calls it
     static void Postavi(string ime, string vrednost)
     {
         switch (Sceni.skripta.GetType().GetField(ime)?.GetValue(Sceni.skripta))
@@ -54,8 +55,12 @@ public static class Program
             case Slider s: s.value = float.Parse(vrednost, CultureInfo.InvariantCulture); break;
             case Toggle t: t.isOn = bool.Parse(vrednost); break;
             case InputField f: f.text = vrednost; break;
-            default: Console.WriteLine("no such value: " + ime); break;
+            default: Console.WriteLine("no such value: " + ime); return;
         }
+        string handler = ime == "sliderMusic" ? "OnMusicValueChanged" : ime == "sliderSound" ? "OnSoundValueChanged"
+            : ime == "sliderSensitivity" ? "OnSensitivityValueChanged" : ime == "toogleTilt" ? "OnTiltChange" : null;
+        if (handler != null)
+            Klik(handler, null);
     }
 
     static void Klik(string ime, int? broj)
@@ -65,6 +70,16 @@ public static class Program
         {
             Console.WriteLine("no such handler: " + ime);
             return;
+        }
+        // a disabled or hidden button takes no click, as in Unity
+        if (ime == "levelPackOnStartClick" || ime == "levelSelectOnClick")
+        {
+            Button dugme = ime == "levelPackOnStartClick" ? ((Manager)Sceni.skripta).levelPackContinueButton : Sceni.nivoi.ElementAtOrDefault(broj.Value - 1);
+            if (dugme == null || !dugme.interactable || !dugme.gameObject.activeInHierarchy)
+            {
+                Console.WriteLine("the button of " + ime + " takes no click");
+                return;
+            }
         }
         try
         {

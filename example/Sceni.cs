@@ -12,6 +12,7 @@ using UnityStandardAssets.CrossPlatformInput;
 public static class Sceni
 {
     public static MonoBehaviour skripta;
+    public static Button[] nivoi = new Button[36];
     static Dictionary<string, GameObject> objekti;
     static Dictionary<string, string> roditelji;
     static Dictionary<string, Type[]> dodaci;
@@ -60,6 +61,7 @@ public static class Sceni
         {
             GameObject dugme = Objekat("LevelButton", "levelSelectionPanel", typeof(Button));
             dugme.tag = "LevelButton";
+            nivoi[i - 1] = dugme.GetComponent<Button>();
             Objekat("Text", dugme, typeof(Text));
             Objekat("done", dugme, typeof(ButtonTextFlash), typeof(Image)).GetComponent<ButtonTextFlash>().okImage = dugme.GetComponentInChildren<Image>();
         }
