@@ -57,7 +57,7 @@ public static class Sceni
         Manager manager = (Manager)skripta;
         manager.maxDjubreObjekata = 3;
 
-        for (int i = 1; i <= 36; i++)
+        for (int i = 1; i <= nivoi.Length; i++)
         {
             GameObject dugme = Objekat("LevelButton", "levelSelectionPanel", typeof(Button));
             dugme.tag = "LevelButton";
