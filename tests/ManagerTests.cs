@@ -44,6 +44,15 @@ public class ManagerTests : Scena
         Assert.Equal(-325f, igra.LeftControl.GetComponent<RectTransform>().anchoredPosition.x);
         Assert.True(igra.levelPackMusic.isPlaying);
         Assert.Equal(9, Engine.Roots().Count(go => go.tag == "junk" && !go.activeSelf));
+
+        // a statistics file that can't be read: the game opens with the first records, and saves them anew
+        File.WriteAllText(Path.Combine(Application.persistentDataPath, "learn.dat"), "garbage");
+        NoviStart();
+        igra = Igra();
+        Assert.Equal(18.02f, igra.learn_stat[0].world_record);
+        Assert.True(igra.levelPackSelectionPanel.activeSelf);
+        NoviStart();
+        Assert.Equal(18.02f, Igra().learn_stat[0].world_record);
     }
 
     [Fact]

@@ -23,9 +23,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/learn.dat")) {
             file = File.Open(Application.persistentDataPath + "/learn.dat", FileMode.Open);
-            learn_stat = (LearnStatistics[])bf.Deserialize(file);
+            try { learn_stat = (LearnStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/learn.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/learn.dat")) {
             // ako ne postoji .dat file   
 
 			// inicijalizira Stats
@@ -82,9 +84,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/arcade.dat")) {
             file = File.Open(Application.persistentDataPath + "/arcade.dat", FileMode.Open);
-            arcade_stat = (ArcadeStatistics[])bf.Deserialize(file);
+            try { arcade_stat = (ArcadeStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/arcade.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/arcade.dat")) {
             // ako ne postoji .dat file   
 
 			// inicijalizira Stats
@@ -141,9 +145,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/speed.dat")) {
             file = File.Open(Application.persistentDataPath + "/speed.dat", FileMode.Open);
-            speed_stat = (SpeedStatistics[])bf.Deserialize(file);
+            try { speed_stat = (SpeedStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/speed.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/speed.dat")) {
             // ako ne postoji .dat file   
 
 			// inicijalizira Stats
@@ -200,9 +206,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/thinker.dat")) {
             file = File.Open(Application.persistentDataPath + "/thinker.dat", FileMode.Open);
-            thinker_stat = (ThinkerStatistics[])bf.Deserialize(file);
+            try { thinker_stat = (ThinkerStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/thinker.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/thinker.dat")) {
             // ako ne postoji .dat file   
 
 			// inicijalizira Stats
@@ -246,9 +254,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/junk.dat")) {
             file = File.Open(Application.persistentDataPath + "/junk.dat", FileMode.Open);
-            junk_stat = (JunkStatistics[])bf.Deserialize(file);
+            try { junk_stat = (JunkStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/junk.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/junk.dat")) {
             // ako ne postoji .dat file   
 
 			// inicijalizira Stats
@@ -265,9 +275,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/arcadech.dat")) {
             file = File.Open(Application.persistentDataPath + "/arcadech.dat", FileMode.Open);
-            arcade_challenge_stat = (ArcadeChallengeStatistics[])bf.Deserialize(file);
+            try { arcade_challenge_stat = (ArcadeChallengeStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/arcadech.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/arcadech.dat")) {
             // ako ne postoji .dat file   
 
 			// inicijalizira Stats
@@ -324,9 +336,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/speedch.dat")) {
             file = File.Open(Application.persistentDataPath + "/speedch.dat", FileMode.Open);
-            speed_challenge_stat = (SpeedChallengeStatistics[])bf.Deserialize(file);
+            try { speed_challenge_stat = (SpeedChallengeStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/speedch.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/speedch.dat")) {
             // ako ne postoji .dat file   
 
 			// inicijalizira Stats
@@ -383,9 +397,11 @@ public partial class Manager : MonoBehaviour {
 
         if (File.Exists(Application.persistentDataPath + "/random.dat")) {
             file = File.Open(Application.persistentDataPath + "/random.dat", FileMode.Open);
-            random_stat = (RandomStatistics[])bf.Deserialize(file);
+            try { random_stat = (RandomStatistics[])bf.Deserialize(file); }
+            catch (Exception) { file.Close(); File.Delete(Application.persistentDataPath + "/random.dat"); }
             file.Close();
-        } else {
+        }
+        if (!File.Exists(Application.persistentDataPath + "/random.dat")) {
             // ako ne postoji .dat file   
 
 
