@@ -35,7 +35,11 @@ public static class Program
         if (reci[0] == "quit")
             Application.Quit();
         else if (reci[0] == "focus")
+        {
+            // the user switches away from the game and back
+            Engine.Broadcast("OnApplicationFocus", false);
             Engine.Broadcast("OnApplicationFocus", true);
+        }
         else if (reci[0] == "key" && reci.Length == 2)
             Engine.PressKey(reci[1]);
         else if (reci[0] == "wait" && reci.Length == 2)

@@ -136,7 +136,7 @@ public class MainMenuTests : Scena
         meni.OnOptionsOKClick();
         meni.OnOptionsAdvancedClick();
         meni.OnLayoutButtonClick(4);
-        Engine.Broadcast("OnApplicationFocus", true);
+        Engine.Broadcast("OnApplicationFocus", false);
         NoviStart();
         meni = Ucitaj<MainMenu>(0);
         meni.settingsClick();

@@ -282,7 +282,7 @@ public class ManagerTests : Scena
         Manager igra = Igra();
         igra.playerData.playerName = "Zed";
         igra.playerData.mileage = 42f;
-        Engine.Broadcast("OnApplicationFocus", true);
+        Engine.Broadcast("OnApplicationFocus", false);
         NoviStart();
         Assert.Equal("mileage: 42.00mi", Igra().textMileagePack.text);
         igra = (Manager)Sceni.skripta;

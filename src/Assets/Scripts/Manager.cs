@@ -289,7 +289,7 @@ public partial class Manager : MonoBehaviour {
 
     void OnApplicationFocus(bool pauseStatus)
     {
-        if (pauseStatus==true)
+        if (pauseStatus==false)
         {
             saveMileage();
         }

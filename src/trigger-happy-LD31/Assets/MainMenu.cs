@@ -234,7 +234,7 @@ public class MainMenu : MonoBehaviour {
   }
 
   void OnApplicationFocus(bool pauseStatus){
-    if (pauseStatus) {
+    if (!pauseStatus) {
       saveMileage ();
     }
   }
