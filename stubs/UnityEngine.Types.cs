@@ -171,8 +171,30 @@ namespace UnityEngine
 
     public class Mesh : Object
     {
-        public Vector3[] vertices;
+        public Vector3[] vertices, normals;
         public int[] triangles;
+
+        // each vertex: the sum of its triangles' normals (clockwise face), made unit long
+        public void RecalculateNormals()
+        {
+            normals = new Vector3[vertices.Length];
+            for (int t = 0; t < triangles.Length; t += 3)
+            {
+                Vector3 a = vertices[triangles[t]], b = vertices[triangles[t + 1]], c = vertices[triangles[t + 2]];
+                float ux = b.x - a.x, uy = b.y - a.y, uz = b.z - a.z, vx = c.x - a.x, vy = c.y - a.y, vz = c.z - a.z;
+                for (int i = t; i < t + 3; i++)
+                {
+                    normals[triangles[i]].x += uy * vz - uz * vy;
+                    normals[triangles[i]].y += uz * vx - ux * vz;
+                    normals[triangles[i]].z += ux * vy - uy * vx;
+                }
+            }
+            for (int i = 0; i < normals.Length; i++)
+            {
+                float d = (float)Math.Sqrt(normals[i].x * normals[i].x + normals[i].y * normals[i].y + normals[i].z * normals[i].z);
+                if (d > 0f) normals[i] = new Vector3(normals[i].x / d, normals[i].y / d, normals[i].z / d);
+            }
+        }
     }
 
     public class MeshFilter : Component

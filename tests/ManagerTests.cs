@@ -318,6 +318,7 @@ public class ManagerTests : Scena
         Assert.Equal(60 * 12 * 4, r.Length);
         Assert.True(i.All(v => v.z <= 60 * 1.1f + 0.001f && v.y <= 0.3f) && i.Any(v => v.y > 0f));
         Assert.True(r.All(v => v.z >= 60 * 1.1f - 0.001f && v.y == 0f));
+        Assert.True(igra.Track[0].GetComponent<MeshFilter>().mesh.normals.All(n => n.y == 1f));
         Assert.Equal(-6f, igra.Track[0].GetComponent<MeshFilter>().mesh.vertices.Min(v => v.x));
         Assert.False(igra.Track[4].activeSelf);
     }

@@ -47,6 +47,7 @@ public class tiles : MonoBehaviour
         Mesh mesh = new Mesh();
         mesh.vertices = verteksi.ToArray();
         mesh.triangles = trouglovi.ToArray();
+        mesh.RecalculateNormals();
         GetComponent<MeshFilter>().mesh = mesh;
         MeshCollider kolajder = GetComponent<MeshCollider>();
         if (kolajder != null)
