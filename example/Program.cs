@@ -20,7 +20,14 @@ public static class Program
         string linija;
         while (!Engine.quitting && (linija = Console.ReadLine()) != null)
         {
-            Izvrsi(linija.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries));
+            try
+            {
+                Izvrsi(linija.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries));
+            }
+            catch (FormatException e)
+            {
+                Console.WriteLine(e.Message);
+            }
             if (Engine.quitting)
                 break;
             Engine.Frame();
