@@ -11,6 +11,7 @@ namespace UnityEngine
     public struct Vector2
     {
         public float x, y;
+        public static readonly Vector2 zero = new Vector2(0f, 0f);
 
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 

@@ -259,7 +259,7 @@ public class MainMenu : MonoBehaviour {
     playerData.soundVol = PlayerPrefs.GetFloat ("soundVol", 1f);
     int tilt= PlayerPrefs.GetInt ("tilt", 0);
     playerData.tilt = (tilt == 1);
-    playerData.tiltSensitivity = PlayerPrefs.GetFloat ("tiltsens", (float)defaultSens);
+    playerData.tiltSensitivity = PlayerPrefs.GetFloat ("tiltsens", defaultSens);
   }
 
   void Awake(){

@@ -579,7 +579,7 @@ public partial class Manager : MonoBehaviour {
 			{
 
 				element.tag = "junk";
-				Transform rbEl = Instantiate(element, new Vector3(0f, 0f, 0f), UnityEngine.Random.rotation) as Transform;
+				Transform rbEl = Instantiate(element, Vector3.zero, UnityEngine.Random.rotation);
                 rbEl.gameObject.SetActive(false);
 				djubreObjectsLista.Add (rbEl);
             }

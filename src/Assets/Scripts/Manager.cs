@@ -301,11 +301,11 @@ public partial class Manager : MonoBehaviour {
 
         if (trailblazerGame.activeSelf) {
             GameObject kontejner = GameObject.FindGameObjectWithTag("kontejner");
-            runningText kuku = (runningText) Instantiate(RT, RT.transform.position, Quaternion.identity);
+            runningText kuku = Instantiate(RT, RT.transform.position, Quaternion.identity);
             kuku.GetComponentInChildren<Text>().text = txt;
             kuku.transform.SetParent(kontejner.transform);
-            kuku.GetComponent<RectTransform>().offsetMax = new Vector2(0, 0);
-            kuku.GetComponent<RectTransform>().offsetMin = new Vector2(0, 0);
+            kuku.GetComponent<RectTransform>().offsetMax = Vector2.zero;
+            kuku.GetComponent<RectTransform>().offsetMin = Vector2.zero;
         }
     }
 
