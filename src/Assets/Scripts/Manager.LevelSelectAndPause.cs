@@ -455,7 +455,7 @@ public partial class Manager : MonoBehaviour
 				break;
 		}
 
-		bool mozda; //return value: picked a valid track or not
+		bool nadjenaStaza; //return value: picked a valid track or not
 		const char mothertile = '.';
 		char tilechar = mothertile;
 		float maxy = 0;
@@ -508,17 +508,17 @@ public partial class Manager : MonoBehaviour
 			//collider track
 			ColliderTrack.GetComponent<tiles>().BuildMesh(tile_cnt, fname, '!', 0, tcurved);
 			ColliderTrack.SetActive(true);
-			mozda = true;
+			nadjenaStaza = true;
 		}
 		else
-			mozda = false;
+			nadjenaStaza = false;
 
 		Vector3 newPos = finishBanner.transform.position;
 		newPos.z = trackLenght * trackStretch - 11;
 		finishBanner.transform.position = newPos;
 		finishBanner.transform.localScale = new Vector3 (trackWidth / 12f, 1, 1);
 		startBanner.transform.localScale = new Vector3 (trackWidth / 12f, 1, 1);
-		return mozda;
+		return nadjenaStaza;
 	}
 
 	//===========================================================================================

@@ -602,58 +602,58 @@ public partial class Manager : MonoBehaviour {
 
 
 		// Rekvalifikacija LP i njen rang
-        int[] brojizbanih      = new int[8];
-		int[] brojizbanihGotov = new int[8];
+        int[] brojAktivnih = new int[8];
+		int[] brojGotovih  = new int[8];
 
         for (int i=0; i<48; i++)
         {
-			if (learn_data[i].levelActive) brojizbanih[0]++;
-			if (learn_stat[i].done)        brojizbanihGotov[0]++;
+			if (learn_data[i].levelActive) brojAktivnih[0]++;
+			if (learn_stat[i].done)        brojGotovih[0]++;
 
-			if (arcade_data[i].levelActive) brojizbanih[1]++;
-			if (arcade_stat[i].done)        brojizbanihGotov[1]++;
+			if (arcade_data[i].levelActive) brojAktivnih[1]++;
+			if (arcade_stat[i].done)        brojGotovih[1]++;
 
-			if (speed_data[i].levelActive) brojizbanih[2]++;
-			if (speed_stat[i].done)        brojizbanihGotov[2]++;
+			if (speed_data[i].levelActive) brojAktivnih[2]++;
+			if (speed_stat[i].done)        brojGotovih[2]++;
 
-			if (thinker_data[i].levelActive) brojizbanih[3]++;
-			if (thinker_stat[i].done)        brojizbanihGotov[3]++;
+			if (thinker_data[i].levelActive) brojAktivnih[3]++;
+			if (thinker_stat[i].done)        brojGotovih[3]++;
 
-			if (junk_data[i].levelActive) brojizbanih[4]++;
-			if (junk_stat[i].done)        brojizbanihGotov[4]++;
+			if (junk_data[i].levelActive) brojAktivnih[4]++;
+			if (junk_stat[i].done)        brojGotovih[4]++;
 
-			if (arcade_challenge_data[i].levelActive) brojizbanih[5]++;
-			if (arcade_challenge_stat[i].done)        brojizbanihGotov[5]++;
+			if (arcade_challenge_data[i].levelActive) brojAktivnih[5]++;
+			if (arcade_challenge_stat[i].done)        brojGotovih[5]++;
 
-			if (speed_challenge_data[i].levelActive) brojizbanih[6]++;
-			if (speed_challenge_stat[i].done)        brojizbanihGotov[6]++;
+			if (speed_challenge_data[i].levelActive) brojAktivnih[6]++;
+			if (speed_challenge_stat[i].done)        brojGotovih[6]++;
 
-			if (random_data[i].levelActive) brojizbanih[7]++;
-			if (random_stat[i].done)        brojizbanihGotov[7]++;
+			if (random_data[i].levelActive) brojAktivnih[7]++;
+			if (random_stat[i].done)        brojGotovih[7]++;
         }
 
-        int gg=0;
+        int rang=0;
         Color offc = new Color(0.2f, 0.2f, 0.2f, 1f);
         for (int i=0; i<8; i++)
         {
             starImagesRank[i].color = offc;
-            lvlCounter[i].text = brojizbanihGotov[i] + "/" + brojizbanih[i];
+            lvlCounter[i].text = brojGotovih[i] + "/" + brojAktivnih[i];
 
 		    starImages[i].enabled = false;
-		    if (brojizbanih[i] > 0 && brojizbanihGotov[i] == brojizbanih[i])
+		    if (brojAktivnih[i] > 0 && brojGotovih[i] == brojAktivnih[i])
 		    {
 		    	starImages[i].enabled = true;
-			    starImagesRank[gg++].color = Color.white;    
+			    starImagesRank[rang++].color = Color.white;    
 		    }
         }
 
 		// zakljucavanje / otkljucavanje LPs
 
-        if (brojizbanih[1] == brojizbanihGotov[1])
+        if (brojAktivnih[1] == brojGotovih[1])
     		 levelPackButton[5].enabled = false;
         else levelPackButton[5].enabled = true;
 
-        if (brojizbanih[2] == brojizbanihGotov[2])
+        if (brojAktivnih[2] == brojGotovih[2])
 			 levelPackButton[6].enabled = false;
         else levelPackButton[6].enabled = true;
 

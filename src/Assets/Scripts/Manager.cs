@@ -301,11 +301,11 @@ public partial class Manager : MonoBehaviour {
 
         if (trailblazerGame.activeSelf) {
             GameObject kontejner = GameObject.FindGameObjectWithTag("kontejner");
-            runningText kuku = Instantiate(RT, RT.transform.position, Quaternion.identity);
-            kuku.GetComponentInChildren<Text>().text = txt;
-            kuku.transform.SetParent(kontejner.transform);
-            kuku.GetComponent<RectTransform>().offsetMax = Vector2.zero;
-            kuku.GetComponent<RectTransform>().offsetMin = Vector2.zero;
+            runningText natpis = Instantiate(RT, RT.transform.position, Quaternion.identity);
+            natpis.GetComponentInChildren<Text>().text = txt;
+            natpis.transform.SetParent(kontejner.transform);
+            natpis.GetComponent<RectTransform>().offsetMax = Vector2.zero;
+            natpis.GetComponent<RectTransform>().offsetMin = Vector2.zero;
         }
     }
 
