@@ -1,6 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 
 public partial class Manager : MonoBehaviour
 {
@@ -711,59 +713,59 @@ public partial class Manager : MonoBehaviour
 
     public void saveLearnStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/learn.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/learn.dat");
         bf.Serialize(file, learn_stat);
         file.Close();
     }
 
     public void saveArcadeStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/arcade.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/arcade.dat");
         bf.Serialize(file, arcade_stat);
         file.Close();
     }
 
     public void saveSpeedStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/speed.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/speed.dat");
         bf.Serialize(file, speed_stat);
         file.Close();
     }
     public void saveThinkerStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/thinker.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/thinker.dat");
         bf.Serialize(file, thinker_stat);
         file.Close();
     }
     public void saveJunkStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/junk.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/junk.dat");
         bf.Serialize(file, junk_stat);
         file.Close();
     }
     public void saveArcadeChallengeStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/arcadech.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/arcadech.dat");
         bf.Serialize(file, arcade_challenge_stat);
         file.Close();
     }
     public void saveSpeedChallengeStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/speedch.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/speedch.dat");
         bf.Serialize(file, speed_challenge_stat);
         file.Close();
     }
     public void saveRandomStat()
     {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        System.IO.FileStream file = System.IO.File.Create(Application.persistentDataPath + "/random.dat");
+        BinaryFormatter bf = new BinaryFormatter();
+        FileStream file = File.Create(Application.persistentDataPath + "/random.dat");
         bf.Serialize(file, random_stat);
         file.Close();
     }
