@@ -5,7 +5,7 @@ using Xunit;
 public class MainMenuTests : Scena
 {
     [Fact]
-    public void M1_OpenShowsMilesAndAppliesVolumes()
+    public void OpenShowsMilesAndAppliesVolumes()
     {
         PlayerPrefs.SetFloat("ml", 12.345f);
         PlayerPrefs.SetFloat("musicVol", 0.3f);
@@ -20,7 +20,7 @@ public class MainMenuTests : Scena
     }
 
     [Fact]
-    public void M2_SettingsFillChangeAndKeep()
+    public void SettingsFillChangeAndKeep()
     {
         PlayerPrefs.SetString("name", "Ana");
         PlayerPrefs.SetFloat("tiltsens", 145f);
@@ -54,7 +54,7 @@ public class MainMenuTests : Scena
     }
 
     [Fact]
-    public void M3_ControlLayoutShowsChosenImages()
+    public void ControlLayoutShowsChosenImages()
     {
         PlayerPrefs.SetInt("ctrllayout", 2);
         MainMenu meni = Ucitaj<MainMenu>(0);
@@ -79,7 +79,7 @@ public class MainMenuTests : Scena
     }
 
     [Fact]
-    public void M4_AboutOpensAndCloses()
+    public void AboutOpensAndCloses()
     {
         MainMenu meni = Ucitaj<MainMenu>(0);
         meni.aboutClick();
@@ -95,7 +95,7 @@ public class MainMenuTests : Scena
     }
 
     [Fact]
-    public void M5_PlaySavesAndLoadsTheGameScene()
+    public void PlaySavesAndLoadsTheGameScene()
     {
         MainMenu meni = Ucitaj<MainMenu>(0);
         meni.playClickAsync(1);
@@ -109,7 +109,7 @@ public class MainMenuTests : Scena
     }
 
     [Fact]
-    public void M6_QuitShowsTheAdThenQuits()
+    public void QuitShowsTheAdThenQuits()
     {
         MainMenu meni = Ucitaj<MainMenu>(0);
         meni.multiPlayerClick();
@@ -127,7 +127,7 @@ public class MainMenuTests : Scena
     }
 
     [Fact]
-    public void M7_SettingsKeptOnQuitAndFocus()
+    public void SettingsKeptOnQuitAndFocus()
     {
         MainMenu meni = Ucitaj<MainMenu>(0);
         meni.settingsClick();

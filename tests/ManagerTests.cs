@@ -29,7 +29,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G1_OpenCreatesStatisticsAndShowsThePackScreen()
+    public void OpenCreatesStatisticsAndShowsThePackScreen()
     {
         Manager igra = Igra();
         foreach (string f in new[] { "learn", "arcade", "speed", "thinker", "junk", "arcadech", "speedch", "random" })
@@ -56,7 +56,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G2_PackLocksAndTheirMessages()
+    public void PackLocksAndTheirMessages()
     {
         Manager igra = Igra();
         igra.levelPackOnArcadeChallengeClick();
@@ -91,7 +91,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G3_LevelButtonsUnlockedUpToTheFirstUndone()
+    public void LevelButtonsUnlockedUpToTheFirstUndone()
     {
         Manager igra = Igra();
         for (int i = 0; i < 3; i++)
@@ -117,7 +117,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G4_StartingALevelOfEveryPackBuildsItsTrack()
+    public void StartingALevelOfEveryPackBuildsItsTrack()
     {
         SveZavrsi(Igra());
         PlayerPrefs.SetFloat("ml", 500f);
@@ -146,7 +146,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G5_G6_PauseResumeAndRestart()
+    public void PauseResumeAndRestart()
     {
         Manager igra = Igra();
         PokreniNivo(igra, "Learn");
@@ -173,7 +173,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G7_G11_ExitClearsFlashTextsAndJunk()
+    public void ExitClearsFlashTextsAndJunk()
     {
         Manager igra = Igra();
         igra.FlashText("not in game", 0f);
@@ -201,7 +201,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G8_OptionsFromPauseSwitchTiltControls()
+    public void OptionsFromPauseSwitchTiltControls()
     {
         Manager igra = Igra();
         PokreniNivo(igra, "Arcade");
@@ -232,7 +232,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G9_BackToPacksAndToTheMenu()
+    public void BackToPacksAndToTheMenu()
     {
         Manager igra = Igra();
         igra.levelPackOnSpeedClick();
@@ -248,7 +248,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G10_StatisticsReadBackOnTheNextStart()
+    public void StatisticsReadBackOnTheNextStart()
     {
         Manager igra = Igra();
         igra.learn_stat[0].done = true;
@@ -267,7 +267,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G12_LevelAndPackSelected()
+    public void LevelAndPackSelected()
     {
         Manager igra = Igra();
         PokreniNivo(igra, "Junk", 3);
@@ -277,7 +277,7 @@ public class ManagerTests : Scena
     }
 
     [Fact]
-    public void G13_SettingsKeptOnQuitAndFocus()
+    public void SettingsKeptOnQuitAndFocus()
     {
         Manager igra = Igra();
         igra.playerData.playerName = "Zed";
