@@ -712,11 +712,9 @@ public partial class Manager : MonoBehaviour
 			RightControl.GetComponent<TrebaLiNam>().trebalinam = true;
 			tiltInput.GetComponent<TrebaLiNam>().trebalinam = false;
 		}
-		 {
-			MobileControl.SendMessage("EnableControlRig", true);
-			MobileControl.SetActive(false);
-			MobileControl.SetActive(true);
-		}
+		MobileControl.SendMessage("EnableControlRig", true);
+		MobileControl.SetActive(false);
+		MobileControl.SetActive(true);
 		optionsMenu.SetActive(false);
 		pausemenuPanel.SetActive (true);
 	}
